@@ -83,27 +83,27 @@ namespace CoilAds {
 	}
 
 	public class LogAdListener : AdListenerMonoBehaviour {
-		public void OnAdLoaded() {
+		public override void OnAdLoaded() {
 			Debug.Log("LogAdListener -> OnAdLoaded()");
 		}
 
-		public void OnAdStarted() {
+		public override void OnAdStarted() {
 			Debug.Log("LogAdListener -> OnAdStarted()");
 		}
 
-		public void OnAdViewed() {
+		public override void OnAdViewed() {
 			Debug.Log("LogAdListener -> OnAdViewed()");
 		}
 
-		public void OnAdClicked() {
+		public override void OnAdClicked() {
 			Debug.Log("LogAdListener -> OnAdClicked()");
 		}
 
-		public void OnAdEnded() {
+		public override void OnAdEnded() {
 			Debug.Log("LogAdListener -> OnAdEnded()");
 		}
 
-		public void OnAdError(AdError error) {
+		public override void OnAdError(AdError error) {
 			Debug.Log("LogAdListener -> OnAdError("+error.GetMessage()+")");
 		}
 	}

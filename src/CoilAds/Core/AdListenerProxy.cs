@@ -32,7 +32,7 @@ namespace CoilAds.Core
 			listener.OnAdViewed();
 		}
 
-		public void oAdClicked()
+		public void onAdClicked()
 		{
 			listener.OnAdClicked();
 		}

@@ -1,0 +1,10 @@
+namespace CoilAds.Banner
+{
+	/// <summary>
+	/// Sent to Java as the member name.
+	/// </summary>
+	public enum AdBannerPosition
+	{
+		Undefined
+	}
+}
