@@ -15,7 +15,7 @@ public class Loading : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
-        level = 2;
+        level = PlayerPrefs.GetInt("LevelLoad");
         loadingUI.fillAmount = 0;
         // The coroutine runs up to its first yield inside StartCoroutine, so async is set before
         // the first Update reads it.

@@ -12,7 +12,7 @@ public class StopBall : MonoBehaviour {
         stopBall = new Vector3(0f, 0f, 0f);
     }
 	
-	void CollisionEnter (Collision other) {
+	void OnCollisionEnter (Collision other) {
 
 		if (other.gameObject.tag == "Ball")
 		{
