@@ -340,7 +340,7 @@ public class TargetShootController : MonoBehaviour {
 
 			totalcount= Coins;
 
-			PlayerPrefs.SetInt("WealthCoin", totalcount);
+			PlayerPrefs.SetInt("WealthCoin", PlayerPrefs.GetInt("WealthCoin") + totalcount);
 			coins.text= PlayerPrefs.GetInt("WealthCoin").ToString();
             WInPanel.SetActive(true);
             WinCount++;
