@@ -82,6 +82,14 @@ public class MatchTests : GameTest
         Assert.Equal("true", PlayerPrefs.GetString("player_win"));
         Assert.Equal(1, PlayerPrefs.GetInt("total_win"));
 
+        Assert.Equal("Milan Galaxy", ResultThenBracket());
+        Assert.Equal("Barca Demons", ResultThenBracket());
+        Assert.Equal("true", PlayerPrefs.GetString("final_match"));
+    }
+
+    /// <summary>Scene 11: the camera reaches the last cube, the result dialog goes on to the bracket, which starts the next match; returns the opponent the bracket set.</summary>
+    string ResultThenBracket()
+    {
         Scene(11);
         friendly_win_camera1 camera = Add<friendly_win_camera1>(f => f.cam_last_point = Obj().transform);
         Engine.Frame();
@@ -89,20 +97,10 @@ public class MatchTests : GameTest
         Enter(camera, Obj("last cube"));
         Engine.Frame();
         Click(styles[21]);
-        Assert.Equal("Milan Galaxy", PlayerPrefs.GetString("OOP_team"));
+        string opponent = PlayerPrefs.GetString("OOP_team");
         Click(styles[21]);
-        Assert.Equal("9", Engine.Loads[3]);
-
-        Scene(11);
-        camera = Add<friendly_win_camera1>(f => f.cam_last_point = Obj().transform);
-        Engine.Frame();
-        Enter(camera, Obj("last cube"));
-        Engine.Frame();
-        Click(styles[21]);
-        Assert.Equal("Barca Demons", PlayerPrefs.GetString("OOP_team"));
-        Click(styles[21]);
-        Assert.Equal("9", Engine.Loads[5]);
-        Assert.Equal("true", PlayerPrefs.GetString("final_match"));
+        Assert.Equal("9", Engine.Loads.Last());
+        return opponent;
     }
 
     [Fact]

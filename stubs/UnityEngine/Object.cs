@@ -10,7 +10,7 @@ namespace UnityEngine
     {
         internal bool destroyed;
 
-        public virtual string name { get; set; }
+        public string name { get; set; }
 
         /// <summary>False for null and for a destroyed object.</summary>
         public static implicit operator bool(Object o) => (object)o != null && !o.destroyed;
@@ -137,8 +137,6 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
 
         public string tag => gameObject.tag;
-
-        public override string name { get => gameObject.name; set => gameObject.name = value; }
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
 
