@@ -67,8 +67,8 @@ public class UI : MonoBehaviour
 		continue_1_bool = false;
 
 
-		// Every scene except 9 and 12 starts frozen until something sets the time scale back to 1.
-		if (Application.loadedLevel != 9 && Application.loadedLevel != 9 && Application.loadedLevel != 12) {
+		// Every scene except 9, 11 and 12 starts frozen until something sets the time scale back to 1.
+		if (Application.loadedLevel != 9 && Application.loadedLevel != 11 && Application.loadedLevel != 12) {
 			Time.timeScale = 0;
 		
 
@@ -633,8 +633,6 @@ public class UI : MonoBehaviour
 					GUI.DrawTexture (new Rect (Screen.width * 0.0f, Screen.height * 0.0f, Screen.width * 1f, Screen.height * 1f), BG);
 					
 					
-					// Sets the opponent for the final that the next match scene reads.
-					PlayerPrefs.SetString ("OOP_team", PlayerPrefs.GetString ("third1"));
 					GUI.Button (new Rect (Screen.width * 0.205f, Screen.height * 0.39f, Screen.width * 0.6f, Screen.height * 0.15f), "", Gameplay.customStyles [26]);
 					
 					
@@ -650,6 +648,8 @@ public class UI : MonoBehaviour
 					if (GUI.Button (new Rect (Screen.width * 0.71f, Screen.height * 0.7f, Screen.width * 0.28f, Screen.height * 0.15f), "", Gameplay.customStyles [21])) {
 						GetComponent<AudioSource>().PlayOneShot(click);
 						Application.LoadLevel (9);
+						// Sets the opponent for the final that the next match scene reads.
+						PlayerPrefs.SetString ("OOP_team", PlayerPrefs.GetString ("third1"));
 						// Marks the next match as the final, so its full-time branch loads scene
 						// 12 instead of 11.
 						PlayerPrefs.SetString ("final_match", "true");

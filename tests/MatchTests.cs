@@ -7,11 +7,14 @@ public class MatchTests : GameTest
     GUIStyle[] styles;
     GUIStyle kickoff;
 
-    /// <summary>A match scene (10) or the result scene (11): the HUD on the main camera's object.</summary>
+    /// <summary>A match scene (10), the result scene (11) or scene 9: the HUD on the main camera's object. Loads the level unless the game just did.</summary>
     UI Scene(int level)
     {
-        Application.LoadLevel(level);
-        Engine.Frame();
+        if (Application.loadedLevel != level)
+        {
+            Application.LoadLevel(level);
+            Engine.Frame();
+        }
         GUISkin skin = Skin(30);
         styles = skin.customStyles;
         Ads();
@@ -58,11 +61,26 @@ public class MatchTests : GameTest
         PlayerPrefs.SetInt("ply_goals", 4);
         InGameState_Script.goal_score_bool = false;
         InGameState_Script.kickoff_main_bool = InGameState_Script.kickoff_OOP_bool = true;
+        Application.LoadLevel(10);
+        Engine.Frame();
+        WinMatch("Paris Giants", 9);
+        ResultThenBracket();
+        WinMatch("Milan Galaxy", 7);
+        ResultThenBracket();
+        WinMatch("Barca Demons", 3);
+        Assert.Equal(new[] { "10", "11", "9", "10", "11", "9", "10", "12" }, Engine.Loads);
+        Assert.Equal(3, PlayerPrefs.GetInt("total_win"));
+    }
+
+    /// <summary>Scene 10: the match against this opponent (its crest's style), won 1-0 over two halves.</summary>
+    void WinMatch(string opponent, int crest)
+    {
         Scene(10);
         Goal_Script goal = Match();
         Engine.Frame();
         Assert.Equal(0, Time.timeScale);
-        Assert.True(Drawn(styles[4]) && Drawn(styles[9]));
+        Assert.Equal(opponent, PlayerPrefs.GetString("OOP_team"));
+        Assert.True(Drawn(styles[4]) && Drawn(styles[crest]));
         Assert.Contains(Engine.Drawn, d => d.style == styles[0] && d.text == "00");
         Click(kickoff);
         Assert.Equal(1, Time.timeScale);
@@ -78,29 +96,24 @@ public class MatchTests : GameTest
         Assert.Equal(InGameState_Script.InGameState.KICK_OFF, Camera.main.GetComponent<InGameState_Script>().state);
         Click(kickoff);
         Engine.Seconds(61);
-        Assert.Equal("11", Engine.Loads[1]);
         Assert.Equal("true", PlayerPrefs.GetString("player_win"));
-        Assert.Equal(1, PlayerPrefs.GetInt("total_win"));
-
-        Assert.Equal("Milan Galaxy", ResultThenBracket());
-        Assert.Equal("Barca Demons", ResultThenBracket());
-        Assert.Equal("true", PlayerPrefs.GetString("final_match"));
     }
 
-    /// <summary>Scene 11: the camera reaches the last cube, the result dialog goes on to the bracket, which starts the next match; returns the opponent the bracket set.</summary>
-    string ResultThenBracket()
+    /// <summary>Scene 11: the camera flies to the last cube by itself, the result dialog goes on to the bracket, which loads scene 9, whose button loads the next match.</summary>
+    void ResultThenBracket()
     {
+        friendly_win_camera1 camera = Add<friendly_win_camera1>(f => f.cam_last_point = Obj("last cube").transform);
+        camera.cam_last_point.position = new Vector3(0, 0, 7);
         Scene(11);
-        friendly_win_camera1 camera = Add<friendly_win_camera1>(f => f.cam_last_point = Obj().transform);
-        Engine.Frame();
+        Engine.Seconds(1);
+        Assert.Equal(camera.cam_last_point.position, camera.transform.position);
         Assert.False(Drawn(styles[21]));
-        Enter(camera, Obj("last cube"));
+        Enter(camera, camera.cam_last_point.gameObject);
         Engine.Frame();
         Click(styles[21]);
-        string opponent = PlayerPrefs.GetString("OOP_team");
         Click(styles[21]);
-        Assert.Equal("9", Engine.Loads.Last());
-        return opponent;
+        Scene(9);
+        Click(styles[28]);
     }
 
     [Fact]
