@@ -10,12 +10,10 @@ public class SimpleMatchLogic : MonoBehaviour
 
     public static bool isPause, iswin, isLose, isDrawn;
     public static int GoalsMine, GoalsAIs;
-    // Timer raises Over on every frame after the end, so the result is raised once per scene.
-    static bool resultRaised;
 
     void Awake()
     {
-        isPause = iswin = isLose = isDrawn = resultRaised = false;
+        isPause = iswin = isLose = isDrawn = false;
         GoalsMine = GoalsAIs = 0;
     }
 
@@ -26,10 +24,9 @@ public class SimpleMatchLogic : MonoBehaviour
             Time.timeScale = 0;
             isPause = true;
         }
-        if (Timer.Over && !resultRaised)
+        if (Timer.Over)
         {
             Timer.Over = false;
-            resultRaised = true;
             iswin = GoalsMine > GoalsAIs;
             isLose = GoalsMine < GoalsAIs;
             isDrawn = GoalsMine == GoalsAIs;

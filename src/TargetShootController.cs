@@ -20,6 +20,7 @@ public class TargetShootController : MonoBehaviour {
 	public GameObject Chanceso;
 	public Text ChancesT;
     bool OverGame ;
+    bool RoundOver;
 	public int Coins;
 	public Text coins;
 
@@ -325,7 +326,7 @@ public class TargetShootController : MonoBehaviour {
             Ads.AdManager.ShowVideo();
         }
         // Ends the round. Each hit is worth 10 coins, so 4 hits give 40.
-        if (Timer.Over || OverGame)
+        if ((Timer.Over || OverGame) && !RoundOver)
         {
 
 			Coins= TargetPractice.Coins_Earned * 10;
@@ -346,8 +347,9 @@ public class TargetShootController : MonoBehaviour {
             WinCount++;
             PlayerPrefs.SetInt("WINCOUNT", WinCount);
             SimpleMatchLogic.iswin = false;
-            // Clearing Timer.Over, OverGame and Coins_Earned stops this block from running again
-            // on the next frame.
+            // RoundOver stops this block from running again on a later frame, as running out of
+            // chances raises OverGame again on each.
+            RoundOver = true;
             Timer.Over = false;
             OverGame = false;
 			TargetPractice.Coins_Earned = 0;

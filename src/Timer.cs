@@ -27,7 +27,7 @@ public class Timer : MonoBehaviour {
             }
             else
             {
-                // With no minutes left, both values stay at zero on every later frame.
+                // With no minutes left, both values are set to zero.
                 minutes = 0;
                 seconds = 0;
                 TimeT.text = minutes.ToString("f0") + ":" + string.Format("0") + seconds.ToString("f0");
@@ -53,6 +53,7 @@ public class Timer : MonoBehaviour {
         {
             TimeT.text = "You ran out of time. You lose";
             Over = true;
+            enabled = false;
         }
     }
 }

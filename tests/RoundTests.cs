@@ -95,10 +95,14 @@ public class RoundTests : GameTest
         Assert.Equal("2", target.GetComponent<TargetPractice>().textPoints.text);
         Assert.False(round.WInPanel.activeSelf);
         Shoot("miss");
-        Engine.Frame(30);
+        Engine.Seconds(1);
         Assert.True(round.WInPanel.activeSelf);
         Assert.Equal(25, PlayerPrefs.GetInt("WealthCoin"));
         Assert.Equal("25", round.coins.text);
+        Assert.Equal((1, 2), (PlayerPrefs.GetInt("WINCOUNT"), TargetShootController.TargetHitsGoals));
+        round.NextLevelW();
+        Engine.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("WINCOUNT"));
     }
 
     [Fact]
@@ -146,10 +150,11 @@ public class RoundTests : GameTest
         TargetRound(2);
         Assert.True(round.timeAttack.activeSelf);
         Assert.False(round.Chanceso.activeSelf);
-        Shoot("goal");
+        Shoot("hit");
         Assert.False(round.WInPanel.activeSelf);
-        Engine.Seconds(2);
+        Engine.Seconds(3);
         Assert.True(round.WInPanel.activeSelf);
+        Assert.Equal((1, 1), (PlayerPrefs.GetInt("WINCOUNT"), TargetShootController.TargetHitsGoals));
     }
 
     [Fact]
@@ -269,7 +274,10 @@ public class RoundTests : GameTest
         PlayerPrefs.SetInt("MODE", 2);
         FlickRound();
         Assert.True(flick.Timer0.activeSelf);
-        Engine.Seconds(2.1f);
+        Shoot("goal");
+        Shoot("goal");
+        Engine.Seconds(2);
         Assert.True(flick.GameOverP.activeSelf);
+        Assert.Equal(("Goals :2", "20"), (flick.GaolsScored.text, flick.GameOverCoins.text));
     }
 }
