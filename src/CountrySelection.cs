@@ -190,7 +190,7 @@ public class CountrySelection : MonoBehaviour
             count = fcount;
             for (int i = 0; i < flags.Length - 1; i++)
             {
-                flags[i].SetActive(false);
+                flagL[i].SetActive(false);
                
                
            }
@@ -269,14 +269,15 @@ public class CountrySelection : MonoBehaviour
     {
         if (isrightbtn)
         {
-            // count has already moved past the shown flag, so count-1 is the index on screen.
-            PlayerPrefs.SetInt("cCountry", count-1);
-            PlayerPrefs.SetString("Countryn", countryNamesR[count- 1]);
+            // count has already moved past the shown flag and wraps to 0 after the last, so the
+            // index on screen is the one before it, wrapping back to the last.
+            PlayerPrefs.SetInt("cCountry", (count + flags.Length - 1) % flags.Length);
+            PlayerPrefs.SetString("Countryn", countryNamesR[(count + flags.Length - 1) % flags.Length]);
         }
         if (isleftbtn)
         {
-            PlayerPrefs.SetString("Countryn", countryNamesL[fcount - 1]);
-            PlayerPrefs.SetInt("cCountry", fcount - 1);
+            PlayerPrefs.SetString("Countryn", countryNamesL[(fcount + flagL.Length - 1) % flagL.Length]);
+            PlayerPrefs.SetInt("cCountry", (fcount + flagL.Length - 1) % flagL.Length);
         }
 
         

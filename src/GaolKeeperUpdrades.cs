@@ -60,6 +60,7 @@ public class GaolKeeperUpdrades : MonoBehaviour {
 
     void Update()
     {
+        Tcoins = PlayerPrefs.GetInt("WealthCoin");
         MyCoins.text = Tcoins.ToString();
 
     }
@@ -108,13 +109,14 @@ public class GaolKeeperUpdrades : MonoBehaviour {
         DF2 = false;
         DF4 = true;
 
-        Updates.text = "Bring two Defenders for help";
+        Updates.text = "Bring four Defenders for help";
 
         Cost.text = "-" + 150000.ToString();
     }
 
     public void Select()
     {
+        pocket = PlayerPrefs.GetInt("WealthCoin");
         if (KPR)
         {
             if(pocket >= 50000)

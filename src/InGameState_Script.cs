@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Match state on the main camera. UI sets the kickoff flags at half time; Pass_Script and timeee
-/// read them.
+/// Match state on the main camera. UI sets the kickoff flags at half time and Pass_Script reads
+/// them; timeee reads goal_score_bool.
 /// </summary>
 public class InGameState_Script : MonoBehaviour
 {

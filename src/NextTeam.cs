@@ -75,6 +75,8 @@ public class NextTeam : MonoBehaviour
 
         }
         count--;
+        if (count < 0)
+            count = FlagsL.Length - 1;
     }
 
     void Restore()

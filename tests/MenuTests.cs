@@ -140,9 +140,13 @@ public class MenuTests : GameTest
         Assert.Equal("BOSNIA", c.Country.text);
         Assert.Equal(3, CountrySelection.GK);
         c.Select();
+        Assert.Equal(("BOSNIA", 1), (PlayerPrefs.GetString("Countryn"), PlayerPrefs.GetInt("cCountry")));
+        c.next();
+        Assert.False(c.flagL[1].activeSelf);
+        Assert.True(c.flags[2].activeSelf);
+        c.Select();
         Engine.Frame();
-        Assert.Equal("BOSNIA", PlayerPrefs.GetString("Countryn"));
-        Assert.Equal(1, PlayerPrefs.GetInt("cCountry"));
+        Assert.Equal(("BOSNIA", 2), (PlayerPrefs.GetString("Countryn"), PlayerPrefs.GetInt("cCountry")));
         Assert.Equal("5", Engine.Loads.Last());
     }
 
@@ -165,12 +169,15 @@ public class MenuTests : GameTest
         Assert.Equal(new Vector3(10, 0, 0), n.flagsR[1].transform.position);
         n.back();
         Assert.Equal(new[] { false, true, false }, n.FlagsL.Select(f => f.activeSelf));
+        n.back();
+        n.back();
+        Assert.Equal(new[] { false, false, true }, n.FlagsL.Select(f => f.activeSelf));
     }
 
     [Fact]
     public void UpgradeShopPaysForAnOfferOrSaysTheCoinsAreShort()
     {
-        PlayerPrefs.SetInt("WealthCoin", 120000);
+        PlayerPrefs.SetInt("WealthCoin", 150000);
         GaolKeeperUpdrades g = Add<GaolKeeperUpdrades>(x =>
         {
             x.UpgradeP = Obj();
@@ -190,15 +197,16 @@ public class MenuTests : GameTest
         g.Twokeeper();
         Assert.Equal("-100000", g.Cost.text);
         g.Select();
-        Assert.Equal(20000, PlayerPrefs.GetInt("WealthCoin"));
-        Assert.Equal("20000", g.MyCoins.text);
+        Engine.Frame();
+        Assert.Equal(50000, PlayerPrefs.GetInt("WealthCoin"));
+        Assert.Equal("50000", g.MyCoins.text);
         Assert.True(g.KeeperTwo[0].activeSelf && g.KeeperTwo[1].activeSelf);
 
         g.fourdefenders();
-        Assert.Equal("-150000", g.Cost.text);
+        Assert.Equal(("Bring four Defenders for help", "-150000"), (g.Updates.text, g.Cost.text));
         g.Select();
         Assert.Contains("DON'T HAVE ENOUGH COINS", g.Updates.text);
-        Assert.Equal(20000, PlayerPrefs.GetInt("WealthCoin"));
+        Assert.Equal(50000, PlayerPrefs.GetInt("WealthCoin"));
         g.DONE();
         Assert.False(g.UpgradeP.activeSelf);
     }

@@ -66,7 +66,7 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Runs frames until this much scaled time has passed (at least one frame).</summary>
+        /// <summary>Runs as many frames as this many seconds take at Step a frame (at least one); Time.timeScale does not change the count.</summary>
         public static void Seconds(float seconds)
         {
             Frame(Math.Max(1, (int)Math.Ceiling(seconds / Step - 0.001f)));
