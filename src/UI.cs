@@ -237,6 +237,9 @@ public class UI : MonoBehaviour
 				}
 				
 				if (GUI.Button (new Rect (Screen.width * 0.48f, Screen.height * 0.7f, Screen.width * 0.28f, Screen.height * 0.15f), "", Gameplay.customStyles [13])) {
+					// Cleared with the time scale, or this menu's next pass freezes it again.
+					timeee.half_time_bool1 = false;
+					Time.timeScale = 1;
 					Application.LoadLevel (8);
 					
 				}
@@ -302,6 +305,7 @@ public class UI : MonoBehaviour
 							GetComponent<AudioSource>().Play(100);
 							GetComponent<AudioSource>().PlayOneShot(click);
 							Time.timeScale = 1;
+							timeee.finish_game = false;
 							Application.LoadLevel (8);
 						}
 						
@@ -401,6 +405,8 @@ public class UI : MonoBehaviour
 					
 						if (GUI.Button (new Rect (Screen.width * 0.14f, Screen.height * 0.7f, Screen.width * 0.28f, Screen.height * 0.15f), "", Gameplay.customStyles [18])) {
 	
+							Time.timeScale = 1;
+							pause_bool = false;
 							Application.LoadLevel (8);
 						}
 					
@@ -493,6 +499,7 @@ public class UI : MonoBehaviour
 							
 							if (GUI.Button (new Rect (Screen.width * 0.25f, Screen.height * 0.7f, Screen.width * 0.28f, Screen.height * 0.15f), "", Gameplay.customStyles [18])) {
 								Time.timeScale = 1;
+								friendly_win_camera1.show_dailog = false;
 								Application.LoadLevel (8);
 							}
 							
@@ -570,6 +577,7 @@ public class UI : MonoBehaviour
 							GetComponent<AudioSource>().PlayOneShot(click);
 							Time.timeScale = 1;
 							pause_bool = false;
+							friendly_win_camera1.show_dailog = false;
 							Application.LoadLevel (8);
 						}
 						

@@ -160,12 +160,30 @@ public class MatchTests : GameTest
         Assert.True(Drawn(styles[15]));
         Click(styles[18]);
         Assert.Equal("8", Engine.Loads[1]);
+        Assert.Equal(1, Time.timeScale);
 
         Scene(10);
         timeee.half_time_bool1 = true;
         Engine.Frame();
         Click(styles[13]);
         Assert.Equal("8", Engine.Loads[3]);
+        Assert.Equal(1, Time.timeScale);
+    }
+
+    /// <summary>The draw menu's and the result dialog's exits leave the menu scene running, not frozen by the menu's next pass.</summary>
+    [Theory]
+    [InlineData(10, "friendly_mode_select", "true")]
+    [InlineData(11, "career_mode_select", "false")]
+    [InlineData(11, "friendly_mode_select", "false")]
+    public void ResultMenusExitToTheMenuUnfrozen(int level, string mode, string win)
+    {
+        timeee.half_time_bool1 = false;
+        timeee.finish_game = friendly_win_camera1.show_dailog = true;
+        PlayerPrefs.SetString(mode, "true");
+        PlayerPrefs.SetString("player_win", win);
+        Scene(level);
+        Click(styles[18]);
+        Assert.Equal(("8", 1f), (Engine.Loads.Last(), Time.timeScale));
     }
 
     [Fact]
