@@ -38,7 +38,9 @@ public class CountrySelection : MonoBehaviour
     void Start()
     {
         Ai = Wall = GK = 0;
-        isleftbtn =  isrightbtn = false;
+        // Start shows the right carousel's first country, so Select stores it until a press.
+        isleftbtn = false;
+        isrightbtn = true;
         // Both indexes start at 1 because Start already shows entry 0. Each index points at the
         // entry the next press will show.
         count = 1;

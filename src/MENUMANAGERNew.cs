@@ -62,7 +62,6 @@ public class MENUMANAGERNew : MonoBehaviour {
         Main.SetActive(false);
         int Randm = UnityEngine.Random.Range(0, 2);
 
-        PlayerPrefs.SetInt("Mission", 4);
         if (PlayerPrefs.GetInt("Mission") != 4)
         {
             int randmission = UnityEngine.Random.Range(0, 3);

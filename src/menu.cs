@@ -227,6 +227,11 @@ public class menu : MonoBehaviour {
 				}
 				friendly_mode_bool = true;
 				friendly_next = true;
+				// A career pick can leave the player's team on the opponent's; the friendly
+				// arrows need the two apart.
+				if (OOP_team_select == ply_team_select) {
+					OOP_team_select = ply_team_select % 8 + 1;
+				}
 				// Read elsewhere to tell a friendly match from a career one. The back button
 				// resets it.
 				PlayerPrefs.SetString ("friendly_mode_select", "true");

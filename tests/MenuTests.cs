@@ -47,6 +47,11 @@ public class MenuTests : GameTest
         MENUMANAGERNew m = Add<MENUMANAGERNew>(x => { x.Main = Obj(); x.Extension = Obj(); });
         Engine.Frame();
         Engine.Seed(1);
+        m.Missions();
+        Assert.Contains(PlayerPrefs.GetInt("MODE"), new[] { 1, 2 });
+        Assert.Equal(4, PlayerPrefs.GetInt("Mission"));
+        PlayerPrefs.SetInt("Mission", 0);
+        PlayerPrefs.SetInt("LevelLoad", 0);
         m.Mission();
         Assert.Equal(4, PlayerPrefs.GetInt("Mission"));
         Assert.Contains(PlayerPrefs.GetInt("LevelLoad"), new[] { 4, 6 });
@@ -105,7 +110,7 @@ public class MenuTests : GameTest
     {
         Application.LoadLevel(4);
         Engine.Frame();
-        CountrySelection c = Add<CountrySelection>(x =>
+        CountrySelection Carousels() => Add<CountrySelection>(x =>
         {
             x.flags = new[] { Obj(), Obj(), Obj() };
             x.flagL = new[] { Obj(), Obj(), Obj() };
@@ -117,6 +122,7 @@ public class MenuTests : GameTest
             x.Mid = Add<Image>();
             x.Def = Add<Image>();
         });
+        CountrySelection c = Carousels();
         Engine.Frame();
         Assert.Equal((6, 6, 2), (CountrySelection.GK, CountrySelection.Wall, CountrySelection.Ai));
         Assert.False(c.nextbtn[0].activeSelf);
@@ -148,6 +154,11 @@ public class MenuTests : GameTest
         Engine.Frame();
         Assert.Equal(("BOSNIA", 2), (PlayerPrefs.GetString("Countryn"), PlayerPrefs.GetInt("cCountry")));
         Assert.Equal("5", Engine.Loads.Last());
+
+        c = Carousels();
+        Engine.Frame();
+        c.Select();
+        Assert.Equal(("SPAIN", 0), (PlayerPrefs.GetString("Countryn"), PlayerPrefs.GetInt("cCountry")));
     }
 
     [Fact]

@@ -72,6 +72,20 @@ public class TournamentTests : GameTest
         Click(styles[10]);
         int[] steps = new[] { 6, 6, 6, 7, 7, 7, 7, 7 }.Select(s => { Click(styles[s]); return PlayerPrefs.GetInt("half_minute"); }).ToArray();
         Assert.Equal(new[] { 4, 10, 10, 4, 3, 2, 1, 1 }, steps);
+
+        // A career pick of the opponent's team, then back and a friendly, still gives two teams.
+        Engine.Reset();
+        Menu();
+        Click(styles[1]);
+        Click(styles[5]);
+        Click(styles[6]);
+        Click(styles[6]);
+        Click(styles[28]);
+        Click(styles[1]);
+        Click(styles[4]);
+        Click(styles[10]);
+        Assert.Equal("West London Blues", PlayerPrefs.GetString("ply_team"));
+        Assert.NotEqual("West London Blues", PlayerPrefs.GetString("OOP_team"));
     }
 
     [Fact]
