@@ -43,7 +43,7 @@ public class UIREsults : MonoBehaviour
         if (modeCheck == 1)
         {
             // Rolled in Awake so that Start can read it when it builds the mission text.
-            missionObj = Random.Range(0, 10);
+            missionObj = Random.Range(0, 9);
             Choices = 10;
             Timer0.SetActive(false);
             choices.SetActive(true);

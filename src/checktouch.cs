@@ -22,7 +22,10 @@ public class checktouch : MonoBehaviour
 	{
 		// The rectangle spans ten screens each way so the text is not clipped.
 		GUI.Label(new Rect((float)Screen.width * 0.43f, (float)Screen.height * 0.14f, (float)(Screen.width * 10), (float)(Screen.height * 10)), this.shah.ToString());
-		GUI.Label(new Rect((float)Screen.width * 0.43f, (float)Screen.height * 0.24f, (float)(Screen.width * 10), (float)(Screen.height * 10)), string.Concat(Input.GetTouch(0).position));
+		if (Input.touchCount > 0)
+		{
+			GUI.Label(new Rect((float)Screen.width * 0.43f, (float)Screen.height * 0.24f, (float)(Screen.width * 10), (float)(Screen.height * 10)), string.Concat(Input.GetTouch(0).position));
+		}
 		if (Application.platform == RuntimePlatform.Android)
 		{
 			Touch[] touches = Input.touches;

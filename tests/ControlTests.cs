@@ -118,6 +118,9 @@ public class ControlTests : GameTest
     {
         Engine.SetPlatform(RuntimePlatform.Android);
         Add<checktouch>(c => c.shah1 = With<GUITexture>(Obj()));
+        Engine.Frame();
+        Assert.Equal(new[] { "False" }, Engine.Drawn.Select(d => d.text));
+        Assert.Empty(Engine.Errors);
         Engine.Touch(TouchAt(12, 34));
         Engine.Frame();
         Assert.Equal(new[] { "False", "(12.00, 34.00)" }, Engine.Drawn.Select(d => d.text));

@@ -247,10 +247,16 @@ public class RoundTests : GameTest
     [Fact]
     public void FlickMissionEndsOnItsGoalCountOrThePost()
     {
-        PlayerPrefs.SetInt("MODE", 2);
-        PlayerPrefs.SetInt("Mission", 4);
-        Engine.Seed(18);
-        FlickRound();
+        void MissionRound(int mode, int seed)
+        {
+            Engine.Reset();
+            PlayerPrefs.SetInt("MODE", mode);
+            PlayerPrefs.SetInt("Mission", 4);
+            Engine.Seed(seed);
+            FlickRound();
+        }
+
+        MissionRound(2, 18);
         Assert.Equal("Score 5 goals", flick.MissionText.text);
         for (int n = 0; n < 4; n++)
         {
@@ -260,15 +266,15 @@ public class RoundTests : GameTest
         Shoot("goal");
         Assert.True(flick.GameOverP.activeSelf);
 
-        Engine.Reset();
-        PlayerPrefs.SetInt("MODE", 2);
-        PlayerPrefs.SetInt("Mission", 4);
-        Engine.Seed(0);
-        FlickRound();
+        MissionRound(2, 0);
         Assert.Equal("HIT THE POST", flick.MissionText.text);
         Collide(pole, ball);
         Engine.Frame();
         Assert.True(flick.GameOverP.activeSelf);
+
+        // The highest roll of a mode 1 mission gets the last mission.
+        MissionRound(1, 8);
+        Assert.Equal("Score 25 goals", flick.MissionText.text);
 
         Engine.Reset();
         PlayerPrefs.SetInt("MODE", 2);
