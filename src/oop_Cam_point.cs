@@ -20,12 +20,12 @@ public class oop_Cam_point : MonoBehaviour
         Invoke("deactive", 9f);
         Invoke("active", 1f);
         return_bool = false; // don't return
-        Goal_Script.once_oop_Cam = true;
+        Goal_Script.once_oop_Cam = false;
     }
 
     void deactive()
     {
-        Goal_Script.once_oop_Cam = true;
+        Goal_Script.once_oop_Cam = false;
         OP_effect2.SetActive(false);
         OP_effect.SetActive(false);
         return_bool = true;

@@ -22,7 +22,7 @@ public class ply_cam_script : MonoBehaviour
     }
     void deactive()
     {
-        Goal_Script.once_ply_Cam = true;
+        Goal_Script.once_ply_Cam = false;
         ply_effect.SetActive(false);
         ply_effect2.SetActive(false);
         return_bool = true;

@@ -84,10 +84,10 @@ public class SceneryTests : GameTest
         Engine.Seconds(8);
         Assert.False(oop.OP_effect.activeSelf || oop.OP_effect2.activeSelf || ply.ply_effect.activeSelf || ply.ply_effect2.activeSelf);
         Assert.True(oop_Cam_point.return_bool && ply_cam_script.return_bool);
-        // deactive raises the goal flag again, so the next frame restarts the effects and the flight.
-        Engine.Frame();
-        Assert.True(oop.OP_effect.activeSelf && ply.ply_effect.activeSelf);
-        Assert.False(oop_Cam_point.return_bool || ply_cam_script.return_bool);
+        Engine.Seconds(5);
+        Assert.False(oop.OP_effect.activeSelf || ply.ply_effect.activeSelf);
+        Assert.Equal(new Vector3(0, 0, -30), oop.transform.position);
+        Assert.Equal(new Vector3(-30, 0, 0), ply.transform.position);
     }
 
     [Fact]
