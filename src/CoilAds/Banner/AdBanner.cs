@@ -28,7 +28,7 @@ namespace CoilAds.Banner
 			checkProxy();
 			// Without an ad unit, nothing is initialized or loaded here; Init and LoadAd can be
 			// called later.
-			if (adUnit != null)
+			if (!string.IsNullOrEmpty(adUnit))
 			{
 				proxy.Init(adUnit);
 				proxy.LoadAd();
